@@ -572,7 +572,7 @@ namespace Weather
             int pos = str_wind_speed.IndexOf(".");
             if (str_wind_speed.Length > 4 && pos > 0)
             {
-                str_wind_speed = str_wind_speed.Substring(0, pos - 1);
+                str_wind_speed = str_wind_speed.Substring(0, pos);
             }
 
 
