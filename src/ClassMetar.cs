@@ -106,7 +106,7 @@ namespace Weather
             if (m.Success)
             {
                 pressure.b_no_data = false;
-                pressure.Hpa = (m.Groups[1].Value == "A") ? number(m.Groups[2]) / 100 * ClassPressure.HPA_PER_INHG : number(m.Groups[2]);
+                pressure.Hpa = (m.Groups[1].Value == "A") ? number(m.Groups[2]) / 100.0 * ClassPressure.HPA_PER_INHG : number(m.Groups[2]);
             }
 
             if (temperature.current.is_set() && temperature.dew.is_set())

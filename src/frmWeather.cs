@@ -623,7 +623,7 @@ namespace Weather
         {
             string strDisplay = "Current Conditions for " + this.city + ", " + this.state + "\n";
 
-            strDisplay += "Temperature: \t\t" + str + "\n";
+            strDisplay += "Temperature: \t\t" + str_temp + str_temp_unit + "\n";
 
             strDisplay += "Feels Like: " + this.str_feelslike + "\n";
 
