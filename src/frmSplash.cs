@@ -12,7 +12,7 @@ namespace Weather
         public frmSplash()
         {
             InitializeComponent();
-            labelVersion.Text = "Version " + Application.ProductVersion;
+            labelVersion.Text = "Version " + typeof(frmSplash).Assembly.GetName().Version;
         }
 
         /// <summary>

@@ -17,5 +17,6 @@ port=$(mktemp)
 python3 "$here/server.py" > "$port" &
 server=$!
 trap 'kill $server; rm -f "$port"' EXIT
+trap 'exit 1' INT TERM
 while [ ! -s "$port" ]; do sleep 0.1; done
 http_proxy="http://127.0.0.1:$(cat "$port")" "$@"

@@ -138,7 +138,7 @@ namespace Weather.Properties {
         }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("100, 100")]
+        [global::System.Configuration.DefaultSettingValueAttribute("600, 100")]
         public global::System.Drawing.Point location {
             get {
                 return ((global::System.Drawing.Point)(this["location"]));
