@@ -294,6 +294,10 @@ namespace Weather
             // Two-argument overload from the base form, which puts the image on the layered window
             // with the given alpha.
             SetBitmap(newBitmap, opacity);
+            gr.Dispose();
+            gr2.Dispose();
+            f.Dispose();
+            newBitmap.Dispose();
         }
 
 

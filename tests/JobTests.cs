@@ -92,6 +92,20 @@ namespace Weather.Tests
             Properties.Settings.Default.Reload();
             Assert.Equal("KDEN", Properties.Settings.Default.icao);
             Assert.Equal("Denver", Properties.Settings.Default.city);
+
+            // A pick from the list reaches the service with the city's own state.
+            ToolStripComboBox box = Get<ToolStripComboBox>(form, "toolStripComboCities");
+            foreach (string[] pick in new[] { new[] { "Little Rock", "AR", "KLIT" }, new[] { "Chandler", "AZ", "KCHD" } })
+            {
+                Assert.Null(MessageOf(() =>
+                {
+                    Get<ContextMenuStrip>(form, "contextMenuStrip1").Show(form, new Point(10, 10));
+                    box.SelectedItem = box.Items.Cast<string>().First(item => item.StartsWith(pick[0] + ","));
+                    Get<ContextMenuStrip>(form, "contextMenuStrip1").Close();
+                }));
+                Assert.Equal(pick[1], Get<string>(form, "state"));
+                Assert.Equal(pick[2], Get<string>(form, "icao"));
+            }
         }
 
         [Fact]
