@@ -102,7 +102,7 @@ namespace Weather
         /// Messages with this code are handled before anything else and show the pop-up for 8
         /// seconds.
         /// </summary>
-        private const uint WM_NOTIFY = 0x0203;
+        private const uint WM_LBUTTONDBLCLK = 0x0203;
         /// <summary>
         /// Hit-test message, answered with HTCAPTION so Windows treats the whole window as a title
         /// bar and drags it.
@@ -146,7 +146,7 @@ namespace Weather
         {
             switch ((uint)m.Msg)
             {
-                case WM_NOTIFY:
+                case WM_LBUTTONDBLCLK:
                     {
                         ShowOSD(8000);
                         return;
@@ -582,10 +582,10 @@ namespace Weather
 
             // The sky picture depends on the first cloud group, the raw report, the offset and the
             // position; the result is a file name.
-            string str_array_w = mt.clouds_array[0].get_sky_image(mt.str_metar, gmt, latitude, longitude);
+            string str_sky_image = mt.clouds_array[0].get_sky_image(mt.str_metar, gmt, latitude, longitude);
 
             // Resource names carry no extension, so ".png" is removed before the lookup.
-            m_bitmap = (System.Drawing.Bitmap)Weather.Properties.Resources.ResourceManager.GetObject(str_array_w.Replace(".png", ""));
+            m_bitmap = (System.Drawing.Bitmap)Weather.Properties.Resources.ResourceManager.GetObject(str_sky_image.Replace(".png", ""));
 
             // The widget is repainted before pressure is worked out; pressure only appears in the
             // pop-up, which reads the fields when shown.
