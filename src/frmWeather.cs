@@ -157,12 +157,11 @@ namespace Weather
             // shown by hand at the click position.
             if (m.Msg == Win32.WM_NCRBUTTONUP)
             {
-                IntPtr param = m.LParam;
-                int lowOrder = param.ToInt32();
+                int lParam = m.LParam.ToInt32();
                 // LParam carries screen X in the low 16 bits and Y in the high 16 bits; casting to
                 // short keeps negative coordinates on monitors left of or above the primary one.
-                int x = (short)(lowOrder);
-                int y = (short)(lowOrder >> 16);
+                int x = (short)lParam;
+                int y = (short)(lParam >> 16);
                 contextMenuStrip1.Show(new Point(x, y));
             }
 
@@ -170,11 +169,11 @@ namespace Weather
 
             if (m.Msg == WM_NCHITTEST)
             {
-                int lowOrder = m.LParam.ToInt32();
+                int lParam = m.LParam.ToInt32();
 
 
-                int x = (int)(short)(lowOrder);
-                int y = (int)(short)(lowOrder >> 16);
+                int x = (short)lParam;
+                int y = (short)(lParam >> 16);
 
                 // Hit-test points are in screen coordinates, while the checks below need client
                 // coordinates.
@@ -185,7 +184,7 @@ namespace Weather
                 // and 119, which is around the drawn thermometer; anywhere else hides it.
                 if (p.Y > (m_fpercentage * (m_bitmap.Size.Height - ccbottom)))
                 {
-                    if (p.Y < (m_fpercentage * (m_bitmap.Size.Height - ccbottom + ccsize)) && p.X > m_fpercentage * 50 && p.X < m_fpercentage * 119)
+                    if (p.Y < (m_fpercentage * (m_bitmap.Size.Height - ccbottom + ccsize)) && p.X > m_fpercentage * ccleft && p.X < m_fpercentage * 119)
                     {
                         ShowOSD(30000);
                     }
@@ -483,7 +482,6 @@ namespace Weather
             str_feelslike = "Not Available";
             str_wind_speed = "";
             str_wind_unit = "";
-            str_wind_speed = "";
             str_visibility = "";
 
 
@@ -513,7 +511,6 @@ namespace Weather
             report_time = mt.report_time;
 
             //get the wind
-            str_winddir = "";
             str_winddir = mt.wind.get_winddir_text();
 
             //get the temperature
